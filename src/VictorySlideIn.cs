@@ -12,12 +12,12 @@ using GooglePlayGames;
 /// </summary>
 public class VictorySlideIn : MonoBehaviour {
 
-      private string leaderboard1 = "YOUR_LEADERBOARD_ID_1";
-      private string leaderboard2 = "YOUR_LEADERBOARD_ID_2";
-      private string leaderboard3 = "YOUR_LEADERBOARD_ID_3";
-      private string leaderboard4 = "YOUR_LEADERBOARD_ID_4";
-      private string leaderboard5 = "YOUR_LEADERBOARD_ID_5";
-      private string leaderboard6 = "YOUR_LEADERBOARD_ID_6";
+      private string leaderboard1 = "LEADERBOARD_ID_1";
+      private string leaderboard2 = "LEADERBOARD_ID_2";
+      private string leaderboard3 = "LEADERBOARD_ID_3";
+      private string leaderboard4 = "LEADERBOARD_ID_4";
+      private string leaderboard5 = "LEADERBOARD_ID_5";
+      private string leaderboard6 = "LEADERBOARD_ID_6";
 
       private string activeleaderboard;
 
