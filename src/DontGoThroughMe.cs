@@ -2,6 +2,10 @@ using UnityEngine;
 
 public class DontGoThroughMe : MonoBehaviour {
 	public GameObject Brend;
+
+	void Start () {
+		Brend = GameObject.Find ("Brend");
+	}
 	
 	void Update () {	
 		RaycastHit hit;

@@ -19,7 +19,7 @@ public class ParentPlatform : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		
+		player = GameObject.Find ("Brend").transform;
 	}
 	
 	// Update is called once per frame

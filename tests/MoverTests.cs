@@ -40,7 +40,6 @@ public class MoverTests {
 		Play.Level(1, false);
 		Play.Solid(new Vector3(30, 0, 0), new Vector3(4, 1, 4));
 		DontGoThroughMe keeper = new GameObject("Keeper").AddComponent<DontGoThroughMe>();
-		keeper.Brend = Play.Find("Brend");
 		keeper.transform.position = new Vector3(30, 2, 0);
 		Play.Wait(0.05f);
 		Assert.Equal(0.5f, Play.At("Brend").y, 1);
@@ -54,7 +53,6 @@ public class MoverTests {
 		Play.Reset();
 		Play.Level();
 		ParentPlatform platform = Play.Piece<ParentPlatform>(Play.At("Brend"));
-		platform.player = Play.Find("Brend").transform;
 		Play.Wait(0.05f);
 		Assert.Equal(platform.transform, platform.player.parent);
 		platform.transform.position += new Vector3(0, 0, 10);
