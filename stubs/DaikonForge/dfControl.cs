@@ -5,12 +5,8 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
-namespace DaikonForge {
-	/// <summary>
-	/// Imported by two scripts; the controls themselves are in the global namespace.
-	/// </summary>
-	class dfNamespace {}
-}
+// Imported by two scripts; the controls themselves are in the global namespace.
+namespace DaikonForge {}
 
 /// <summary>
 /// A control's child controls are the controls on the child objects of its object.
