@@ -18,6 +18,9 @@ static class Program {
 					Command(words);
 			} catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException) {
 				Console.WriteLine("commands: click NAME, key KEY, stick X Y, wait SECONDS, show");
+			} catch (Exception e) {
+				// As in the engine, a script's exception is logged and the game goes on.
+				Console.WriteLine(e);
 			}
 		}
 		PlayerPrefs.Save();
@@ -37,7 +40,8 @@ static class Program {
 			} else {
 				control.MouseUp();
 				Host.Click();
-				Host.Run(1 / 60f);
+				// A second frame starts the scene that a button may have loaded.
+				Host.Run(2 / 60f);
 			}
 			break;
 		case "key":
