@@ -12,7 +12,7 @@ public class CameraTracker : MonoBehaviour {
 		Vector3 temp = far.GetPoint (26);
 		// This is the distance from the camera's x to the world x at the bottom-left screen
 		// corner, 26 units out, plus a margin of 3.
-		realScreenWidth = Mathf.Abs(Mathf.Abs(transform.position.x) - Mathf.Abs(temp.x)) + 3;
+		realScreenWidth = Mathf.Abs(transform.position.x - temp.x) + 3;
 	}
 	// Update is called once per frame
 	void Update () {

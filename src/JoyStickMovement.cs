@@ -99,7 +99,7 @@ public class JoyStickMovement : MonoBehaviour {
 			else if(horz < input.x) 
 				horz += accel * Time.deltaTime;
 		}
-		else if(input.x == 0){
+		else{
 			if(horz > 0.1f){
 				horz -= accel * 2 * Time.deltaTime;
 			}

@@ -93,7 +93,7 @@ public class LevelPath : MonoBehaviour {
 
 	//returns true if the space is free
 	bool CheckCell(int key) {
-		// A border cell of 1 is blocked; a step off the array edge would throw.
+		// A border cell of 1 is blocked, so the walk never steps off the array.
 		if (map [path [key + 1].x, path [key + 1].y] == 1) {
 			return false;
 		}
@@ -110,9 +110,9 @@ public class LevelPath : MonoBehaviour {
 	void initializeMap() {
 		for (int i = 0; i < 40; i++) {
 			for (int j = 0; j < 20; j++) {
-				if (i == 0 || i == 40) {
+				if (i == 0 || i == 39) {
 					map [i, j] = 1;
-				} else if (j == 0 || j == 20) {
+				} else if (j == 0 || j == 19) {
 					map [i, j] = 1;
 				} else {
 					map [i, j] = 0;

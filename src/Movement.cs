@@ -16,13 +16,14 @@ public class Movement : MonoBehaviour {
 	/// <summary>
 	/// Touches above 75% of the screen height count as a jump.
 	/// </summary>
-	private float jumpZone = Screen.height * 0.75f;
+	private float jumpZone;
 	private bool faceRight = true;
 	
 	// Use this for initialization
 	
 	void Start () {
 		accel = 2.0f;
+		jumpZone = Screen.height * 0.75f;
 		anim = base.transform.FindChild("BrendMeshData").GetComponent<Animator>();
 		cc = GetComponent<CharacterController>();
 	}
@@ -32,8 +33,10 @@ public class Movement : MonoBehaviour {
 		//get the # of touches
 		int count = Input.touchCount;
 		//if there's any touches...
-		if(cc.isGrounded && jumping) 
+		if(cc.isGrounded && jumping) {
+			jumping = false;
 			anim.SetBool("Jumping", false);
+		}
 		if(count > 0){
 			// The left quarter of the width steers left and the right quarter steers right, so
 			// both bounds come from Screen.width.
@@ -68,13 +71,12 @@ public class Movement : MonoBehaviour {
 					anim.SetFloat("xSpeed", Mathf.Abs(horz));
 				}
 				
-				// This is checked for every touch, so with several touches the last one decides
-				// vert while grounded.
+				// This is checked for every touch; a jump from an earlier touch in the frame stands.
 				if (touch.y > jumpZone && cc.isGrounded) {
 					jumping = true;
 					anim.SetBool("Jumping", true);
 					vert = 2.1f;
-				} else if(cc.isGrounded)
+				} else if(cc.isGrounded && !jumping)
 					vert = -0.01f;
 			}
 			if(!anyHorz){

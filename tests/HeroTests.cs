@@ -24,6 +24,11 @@ public class HeroTests {
 		Play.Stick(0, 0);
 		Play.Wait(2);
 		Assert.Equal(0, Play.Get<JoyStickMovement>("Brend").horz);
+		Play.Stick(1, 0);
+		Play.Wait(1);
+		Play.Stick(0.2f, 0);
+		Play.Wait(2);
+		Assert.Equal(0, Play.Get<JoyStickMovement>("Brend").horz);
 	}
 
 	[Fact]
@@ -78,6 +83,12 @@ public class HeroTests {
 		Assert.True(Play.At("Brend").y > -3);
 		Assert.True(Anim().GetBool("Jumping"));
 		Assert.InRange(Play.At("Brend").x, x - 2, x);
+		Play.Wait(1);
+		Assert.Equal(-3.2f, Play.At("Brend").y, 2);
+		Host.Touch(new Vector2(640, 600), new Vector2(1200, 100));
+		Play.Wait(0.1f);
+		Host.Touch();
+		Assert.True(Play.At("Brend").y > -3);
 	}
 
 	[Fact]
@@ -109,6 +120,12 @@ public class HeroTests {
 	public void TheCameraFollowsBrendAndPushesAheadOfTheFire () {
 		Play.Reset();
 		Play.Level();
+		Transform fire = Play.Find("WallOFire").transform;
+		Vector3 fireAt = fire.position;
+		fire.position = Play.At("Cameras") - new Vector3(15, 10, 0);
+		Play.Wait(0.1f);
+		Assert.True(Play.At("Cameras").x > Play.At("CamTarget").x + 0.5f);
+		fire.position = fireAt;
 		Play.Stick(1, 0);
 		Play.Wait(4);
 		Play.Stick(0, 0);

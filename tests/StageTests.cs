@@ -74,5 +74,11 @@ public class StageTests {
 		Assert.Equal(before + 10, Play.Count("Flat1(Clone)"));
 		Assert.Equal(10, cells.Count);
 		Assert.Contains(new Vector3(10, 100, 0), cells);
+		UnityEngine.Random.seed = 45;
+		Assert.DoesNotContain("Exception", Play.Log(() => {
+			new GameObject("Up").AddComponent<LevelPath>();
+			Play.Wait(1 / 60f);
+		}));
+		Assert.Equal(before + 20, Play.Count("Flat1(Clone)"));
 	}
 }
