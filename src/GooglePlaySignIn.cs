@@ -20,9 +20,9 @@ public class GooglePlaySignIn : MonoBehaviour {
 	
 	public void OnMouseUp(dfControl source, dfMouseEventArgs args)
 	{
-		// This hides the label one second after the tap, so a message shown by a slow sign-in
-		// callback can vanish early.
-		StartCoroutine (YieldForHide (1));
+		// A tap clears the last message and its pending hide; each new message starts its own.
+		StopAllCoroutines ();
+		loginFailed.IsVisible = false;
 
 		// One button both signs in and out; the sprite shows the action the next tap will take.
 		if (Social.localUser.authenticated) {
@@ -57,8 +57,7 @@ public class GooglePlaySignIn : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Hides the status label after i seconds; each call is its own coroutine, so overlapping calls
-	/// all run.
+	/// Hides the status label after i seconds, unless a tap stops it first.
 	/// </summary>
 	public IEnumerator YieldForHide(float i){
 		yield return new WaitForSeconds(i);

@@ -7,14 +7,16 @@ public class ParentPlatform : MonoBehaviour {
 
 	public Transform player;
 
-	void OnTriggerStay () {
+	void OnTriggerStay (Collider col) {
 		Debug.Log ("YEP");
-		player.transform.parent = transform;
+		if (col.gameObject.tag == "Player")
+			player.transform.parent = transform;
 	}
 
-	void OnTriggerExit() {
-		// Any object leaving the trigger unparents the player.
-		player.transform.parent = null;
+	void OnTriggerExit(Collider col) {
+		// Only the player leaving the trigger unparents the player.
+		if (col.gameObject.tag == "Player")
+			player.transform.parent = null;
 	}
 
 	// Use this for initialization

@@ -7,6 +7,7 @@ using System.Collections;
 public class PillarFall : MonoBehaviour {
 
 	bool falling;
+	bool touched;
 	public float delayTime;
 	float dropSpeed;
 	Vector3 originalPos;
@@ -26,8 +27,9 @@ public class PillarFall : MonoBehaviour {
 	}
 
 	void OnTriggerEnter(Collider col) {
-		// The falling check blocks a second fall coroutine while one is running.
-		if (col.gameObject.tag == "Player" && falling == false) {
+		// The touched check blocks a second fall coroutine until the respawn.
+		if (col.gameObject.tag == "Player" && touched == false) {
+			touched = true;
 			StartCoroutine (YieldForFall (delayTime));
 		}
 	}
@@ -48,7 +50,9 @@ public class PillarFall : MonoBehaviour {
 	}
 	//resets the falling pillar
 	void ResetPos() {
-		// Any running fall coroutine is left running and can set falling again later.
+		// A running fall coroutine is stopped, so the pillar waits for a new touch.
+		StopAllCoroutines ();
+		touched = false;
 		falling = false;
 		transform.position = originalPos;
 		dropSpeed = 1.0f;

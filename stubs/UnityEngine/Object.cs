@@ -200,6 +200,7 @@ namespace UnityEngine {
 		internal bool awoken, started, isOn;
 
 		public void StartCoroutine (IEnumerator routine) { Engine.StartRoutine(this, routine); }
+		public void StopAllCoroutines () { Engine.StopRoutines(this); }
 
 		/// <summary>
 		/// Calls the method after time seconds, then every repeatRate seconds, on scaled time.
