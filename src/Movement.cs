@@ -24,7 +24,7 @@ public class Movement : MonoBehaviour {
 	void Start () {
 		accel = 2.0f;
 		jumpZone = Screen.height * 0.75f;
-		anim = base.transform.FindChild("BrendMeshData").GetComponent<Animator>();
+		anim = transform.FindChild("BrendMeshData").GetComponent<Animator>();
 		cc = GetComponent<CharacterController>();
 	}
 	
@@ -45,7 +45,7 @@ public class Movement : MonoBehaviour {
 			anyHorz = false;
 			for (int i = 0; i < count; i++) {
 				Vector2 touch = Input.GetTouch(i).position;
-				Vector3 realTouch = cam.ScreenToWorldPoint((Vector3) touch);
+				Vector3 realTouch = cam.ScreenToWorldPoint(touch);
 				realTouch.z = 0;
 				// Only the first touch in a steering zone changes horz each frame.
 				if (touch.x > y && !anyHorz) {

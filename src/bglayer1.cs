@@ -32,7 +32,7 @@ public class bglayer1 : MonoBehaviour {
 			instantiateChoice(0);
 
 			//creates one layer
-			((Renderer)lastObject.transform.FindChild("mesh").renderer).material = mat1;
+			lastObject.transform.FindChild("mesh").renderer.material = mat1;
 			lastObject.transform.parent = transform;
 		}
 
@@ -43,7 +43,7 @@ public class bglayer1 : MonoBehaviour {
 			instantiateChoice(choiceNum);
 
 			//creates one layer
-			((Renderer)lastObject.transform.FindChild("mesh").renderer).material = mat2;
+			lastObject.transform.FindChild("mesh").renderer.material = mat2;
 			lastObject.transform.parent = transform;
 		}
 
@@ -57,7 +57,7 @@ public class bglayer1 : MonoBehaviour {
 			instantiateChoice(choiceNum);
 
 			//creates one layer
-			((Renderer)lastObject.transform.FindChild("mesh").renderer).material = mat2;
+			lastObject.transform.FindChild("mesh").renderer.material = mat2;
 			lastObject.transform.parent = transform;
 		}
 
@@ -70,7 +70,7 @@ public class bglayer1 : MonoBehaviour {
 			instantiateChoice(choiceNum);
 
 			//creates one layer
-			((Renderer)lastObject.transform.FindChild("mesh").renderer).material = mat3;
+			lastObject.transform.FindChild("mesh").renderer.material = mat3;
 			lastObject.transform.parent = transform;
 		}
 

@@ -29,7 +29,7 @@ public class bglayer2 : MonoBehaviour {
 			instantiateChoice(0);
 			
 			//creates one layer
-			((Renderer)lastObject.transform.FindChild("mesh").renderer).material = mat1;
+			lastObject.transform.FindChild("mesh").renderer.material = mat1;
 			lastObject.transform.parent = bgParent;
 		}
 		
@@ -38,7 +38,7 @@ public class bglayer2 : MonoBehaviour {
 			int choiceNum = Random.Range(0,4);
 			instantiateChoice(choiceNum);
 			//creates one layer
-			((Renderer)lastObject.transform.FindChild("mesh").renderer).material = mat2;
+			lastObject.transform.FindChild("mesh").renderer.material = mat2;
 			lastObject.transform.parent = bgParent;
 		}
 		
@@ -49,7 +49,7 @@ public class bglayer2 : MonoBehaviour {
 			int choiceNum = Random.Range(3,7);
 			instantiateChoice(choiceNum);	
 			//creates one layer
-			((Renderer)lastObject.transform.FindChild("mesh").renderer).material = mat2;
+			lastObject.transform.FindChild("mesh").renderer.material = mat2;
 			lastObject.transform.parent = bgParent;
 		}
 		
@@ -60,7 +60,7 @@ public class bglayer2 : MonoBehaviour {
 			int choiceNum = Random.Range(3,7);
 			instantiateChoice(choiceNum);
 			//creates one layer
-			((Renderer)lastObject.transform.FindChild("mesh").renderer).material = mat3;
+			lastObject.transform.FindChild("mesh").renderer.material = mat3;
 			lastObject.transform.parent = bgParent;
 		}
 	}
