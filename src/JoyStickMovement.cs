@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class JoyStickMovement : MonoBehaviour {
-	public string joystickID = "LeftJoystick";	// The dfVirtualJoystick ID used for input 
+	public string joystickID = "LeftJoystick";	// The dfTouchJoystick ID used for input 
 	public float gravity = 10.0f;
 	public Vector3 move;
 	public float moveSpeed;
@@ -31,7 +31,7 @@ public class JoyStickMovement : MonoBehaviour {
 		attackHitbox = GetComponent<BoxCollider> ();
 		// After inversion, the raycasts hit every layer except layer 10.
 		layerMask = ~layerMask;
-		anim = base.transform.FindChild("BrendMeshData").GetComponent<Animator>();
+		anim = transform.FindChild("BrendMeshData").GetComponent<Animator>();
 		cc = GetComponent<CharacterController>();
 		moveSpeed = 9.0f;
 		jumpHeight = 2.0f;
